@@ -376,6 +376,7 @@ namespace U_HID
                                             string tempString =
                                                $"{brdCount + 1},{plugCount},{pinCount},{reader.GetAttribute(0)},{reader.GetAttribute(1)},{reader.GetAttribute(2)},{reader.GetAttribute(3)},{reader.GetAttribute(4)},{reader.GetAttribute(5)},";
                                             tempBoards[brdCount].Plug(plugCount).Pin(pinCount).CsvFileData = tempString;
+                                            if (tempBoards[brdCount].Plug(plugCount).Pin(pinCount).Function == 6) tempBoards[brdCount].LEDs++;
                                         }
                                         else Pin.errorHandler("Pin outside of range.");
                                     }
