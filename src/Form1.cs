@@ -1296,6 +1296,7 @@ namespace U_HID
                 {
                     System.Windows.Forms.MessageBox.Show("Invalid data, see error log for details.", applicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
+                updating = false;
             }
         }
 

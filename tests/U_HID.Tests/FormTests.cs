@@ -399,6 +399,8 @@ namespace U_HID.Tests
 
                 Assert.Equal("Invalid data, see error log for details.", messages[1]);
                 Assert.Contains("Pin 11 outside of range.", File.ReadAllText(Pin.ErrorLogFile));
+                Control<RadioButton>(form, "radioGnd").Checked = true;
+                Assert.True(Control<Button>(form, "btnApply").Enabled);
             }
         }
 
