@@ -354,7 +354,7 @@ namespace U_HID.Tests
                 {
                     Setups.AssertSame(new Board(Form1.maxMacros), Stored(form, i));
                 }
-                Assert.Equal("U_HID Configuration Utility", form.Text);
+                Assert.Equal("", Ui.Get<string>(form, "configFileName"));
             }
         }
 

@@ -73,11 +73,11 @@ namespace U_HID.Tests
         }
 
         /// <summary>
-        /// Form1 built from the command line arguments and shown.
+        /// Form1 started with no argument, and shown.
         /// </summary>
-        public static Form1 Open(params string[] args)
+        public static Form1 Open()
         {
-            Form1 form = new Form1(args);
+            Form1 form = new Form1(new string[0]);
             form.Show();
             Application.DoEvents();
             return form;
