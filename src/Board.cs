@@ -113,10 +113,14 @@ namespace U_HID
         /// </summary>
         public void MacroClearEntry()
         {
-            // Only the temp macro is touched, and macroCount drops by one byte for the entry, not
-            // for a terminator.
+            // Only the temp macro is touched. macroCount drops by one byte for the entry, and by
+            // one more for the terminator once the last entry is gone.
             macros[maxMacros].RemoveAt(macros[maxMacros].Count - 1);
             macroCount--;
+            if (macros[maxMacros].Count == 0)
+            {
+                macroCount--;
+            }
         }
 
         /// <summary>

@@ -58,6 +58,11 @@ namespace U_HID
         private bool dataAvailable;
 
         /// <summary>
+        /// The axis whose calibration the offset and scale boxes hold.
+        /// </summary>
+        private decimal calibrationAxis = 1;
+
+        /// <summary>
         /// Set until the first Activated event. That event forces a pin selection once the form is
         /// visible.
         /// </summary>
@@ -770,19 +775,21 @@ namespace U_HID
 
         /// <summary>
         /// Loads the stored calibration for the newly chosen axis. When unsaved changes exist and
-        /// the user cancels, the control keeps its new value but the boxes keep the old axis's
-        /// values.
+        /// the user cancels, the control steps back to the axis whose values the boxes keep, and
+        /// that step returns here without asking again.
         /// </summary>
         private void axisCalibrationID_ValueChanged(object sender, EventArgs e)
         {
             if (!updating && calibrationApplyBtn.Enabled)
             {
-                if (System.Windows.Forms.MessageBox.Show("Changes for this axis have not been saved, continue?", applicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
+                if (axisCalibrationID.Value == calibrationAxis || System.Windows.Forms.MessageBox.Show("Changes for this axis have not been saved, continue?", applicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                 {
+                    axisCalibrationID.Value = calibrationAxis;
                     return;
                 }
             }
 
+            calibrationAxis = axisCalibrationID.Value;
             byte id = Convert.ToByte(axisCalibrationID.Value);
             offsetUpDown.Value = boards[boardNumber].GetOffset(id);
             scaleUpDown.Value = boards[boardNumber].GetScale(id);
@@ -809,6 +816,8 @@ namespace U_HID
         /// </summary>
         private void boardSelector_ValueChanged(object sender, EventArgs e)
         {
+            // Offers a pending pin edit while boardNumber still names the board it was made on.
+            comboPin_SelectedIndexChanged(sender, e);
             updating = true;
             int prevBoard = boardNumber;
             boardNumber = (int)boardSelector.Value;
@@ -1083,9 +1092,11 @@ namespace U_HID
             }
             primaryKeyCode = 0;
             secondaryKeyCode = 0;
-            // boardSelector's event is raised only if the value really changes. The repaint below
-            // covers the case where board 1 was already selected.
+            // boardSelector's event is raised only if the value really changes, so the handler is
+            // called directly for the case where board 1 was already selected, and the repaint
+            // below covers the pins.
             boardSelector.Value = 1;
+            boardSelector_ValueChanged(sender, e);
             for (int i = 1; i < 8; i++)
             {
                 for (int j = 3; j < 11; j++)
@@ -1364,8 +1375,13 @@ namespace U_HID
         private void NickName_TextChanged(object sender, EventArgs e)
         {
             // Written straight into the stored pin, with no Apply step. It also fires while
-            // EnableBoxes loads a pin's nickname.
+            // EnableBoxes loads a pin's nickname, which is no change.
             boards[boardNumber].Plug(thisPlug).Pin(thisPin).Nickname = NickName.Text;
+            if (!updating)
+            {
+                dataAvailable = true;
+                mnuFileSave.Enabled = configFileName.Length != 0;
+            }
         }
 
         private void NickName_Enter(object sender, EventArgs e)
@@ -1810,6 +1826,8 @@ namespace U_HID
             boards[boardNumber].MacroClear(itemIndex);
             macroList.Items.RemoveAt(macroList.SelectedItems[0].Index);
             btnNewMacro.Enabled = boards[boardNumber].MacrosTotal < 85;
+            dataAvailable = true;
+            mnuFileSave.Enabled = configFileName.Length != 0;
         }
 
         private void macroText_TextChanged(object sender, EventArgs e)

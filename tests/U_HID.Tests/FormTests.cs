@@ -266,6 +266,13 @@ namespace U_HID.Tests
 
                 Assert.Equal(2, Stored(form, 2).Plug(1).Pin(4).Function);
                 Assert.Equal(0, Stored(form, 1).Plug(1).Pin(4).Function);
+
+                // An edit pending when the board changes is stored on the board it was made on.
+                KeySwitch(form, "Plug 1 Pin 5", "G");
+                List<string> messages = Ui.Answering(() => Control<NumericUpDown>(form, "boardSelector").Value = 1, DialogResult.Yes);
+                Assert.Equal(new string[] { "Store pin configuration change?" }, messages);
+                Assert.Equal(2, Stored(form, 2).Plug(1).Pin(5).Function);
+                Assert.Equal(0, Stored(form, 1).Plug(1).Pin(5).Function);
             }
         }
 
@@ -295,6 +302,13 @@ namespace U_HID.Tests
                 Assert.Equal(16, Control<TrackBar>(form, "scaleBar").Value);
                 Assert.Equal(4, Control<NumericUpDown>(form, "quadDelayUpDown").Value);
                 Assert.True(Control<Button>(form, "calibrationApplyBtn").Enabled);
+
+                // Cancel on the prompt keeps the axis whose edit is pending.
+                List<string> messages = Ui.Answering(() => Control<NumericUpDown>(form, "axisCalibrationID").Value = 4, DialogResult.Cancel);
+                Assert.Equal(new string[] { "Changes for this axis have not been saved, continue?" }, messages);
+                Assert.Equal(3, Control<NumericUpDown>(form, "axisCalibrationID").Value);
+                Ui.Press(form, "calibrationApplyBtn");
+                Assert.Equal(128, Stored(form, 1).GetOffset(3));
             }
         }
 
@@ -313,6 +327,9 @@ namespace U_HID.Tests
                 Control<TabControl>(form, "tabControl").SelectedIndex = 2;
                 ListView list = Control<ListView>(form, "macroList");
                 Ui.Press(form, "btnNewMacro");
+                AddEntry(form, "Esc");
+                Ui.Press(form, "clearEntry");
+                Assert.Equal(0, Stored(form, 1).MacrosTotal);
                 AddEntry(form, "L Ctrl");
                 AddEntry(form, "R Mouse");
                 Ui.Press(form, "clearEntry");
@@ -348,7 +365,15 @@ namespace U_HID.Tests
             {
                 Ui.Set(form, "boards", new Board[] { null, Setups.Rich(), Setups.Rich(), Setups.Rich(), Setups.Rich(), Setups.Rich(), Setups.Rich(), Setups.Rich(), Setups.Rich() });
                 Ui.Set(form, "configFileName", "old.hid");
+                Control<TabControl>(form, "tabControl").SelectedIndex = 2;
+                Control<NumericUpDown>(form, "boardSelector").Value = 2;
+                Control<NumericUpDown>(form, "boardSelector").Value = 1;
+                Assert.Equal("LED Count = 2", Status(form, "ledCount"));
                 Ui.Click(form, "mnuFileNew");
+
+                Assert.Empty(Control<ListView>(form, "macroList").Items);
+                Assert.Equal("LED Count = 0", Status(form, "ledCount"));
+                Assert.Equal(4, Control<NumericUpDown>(form, "quadDelayUpDown").Value);
 
                 for (int i = 1; i < 9; i++)
                 {
@@ -495,6 +520,25 @@ namespace U_HID.Tests
                 Assert.False(form.IsDisposed);
                 Ui.Answering(() => form.Close(), DialogResult.No);
                 Assert.True(form.IsDisposed);
+            }
+            using (new BoardFolder())
+            using (Form1 form = Ui.Open())
+            {
+                // A nickname loaded with its pin is no change; one typed in is.
+                Stored(form, 1).Plug(1).Pin(4).Nickname = "Loaded";
+                Control<ComboBox>(form, "comboPin").Text = "Plug 1 Pin 4";
+                Assert.False(Ui.Get<bool>(form, "dataAvailable"));
+                Control<TextBox>(form, "NickName").Text = "Typed";
+                Assert.Equal(new string[] { "Do you want to save changes?" }, Ui.Answering(() => form.Close(), DialogResult.Cancel));
+            }
+            using (new BoardFolder())
+            using (Form1 form = Ui.Open())
+            {
+                Stored(form, 1).MacroSet(0, new byte[] { (byte)KeyClass.KeyValue("B") });
+                Control<TabControl>(form, "tabControl").SelectedIndex = 2;
+                Control<ListView>(form, "macroList").Items[0].Selected = true;
+                Ui.Press(form, "btnDeleteMacro");
+                Assert.Equal(new string[] { "Do you want to save changes?" }, Ui.Answering(() => form.Close(), DialogResult.Cancel));
             }
         }
 
