@@ -83,6 +83,7 @@ namespace U_HID {
         // just set.
         if (PlugNumber == 7) {
           pins[2].Option = 0x01;
+          pins[2].Function = 9;
           pins[3].Option = 0x80;
           pins[3].Function = 8;
 

@@ -144,7 +144,10 @@ namespace U_HID
             macros[macroNumber].AddRange(newMacro);
             // Each non-empty macro counts its bytes plus one terminator, so a 3-byte macro adds 4.
             // An empty macro counts 0.
-            macroCount += (macros[macroNumber].Count + 1);  //adds one byte for null terminator
+            if (macros[macroNumber].Count > 0)
+            {
+                macroCount += (macros[macroNumber].Count + 1);  //adds one byte for null terminator
+            }
         }
 
         /// <summary>
@@ -174,7 +177,10 @@ namespace U_HID
             // The temp list is cloned rather than shared, so the MacroClear below leaves the
             // copied macro intact.
             macros[macroNumber] = (ArrayList)macros[maxMacros].Clone();  //clone, not copy.
-            macroCount += (macros[macroNumber].Count + 1); //Temp macros don't have null terminators. Add counter for terminator.
+            if (macros[macroNumber].Count > 0)
+            {
+                macroCount += (macros[macroNumber].Count + 1); //Temp macros don't have null terminators. Add counter for terminator.
+            }
             MacroClear(maxMacros);
         }
 
@@ -483,6 +489,7 @@ namespace U_HID
                                 // with a different QuadPin and the same MouseAxis.
                                 valid = (pin.QuadPin != plugs[i].Pin(ii + 1).QuadPin) && (plugs[i].Pin(ii + 1).Function == (int)pinFunction.Quadrature) && (pin.MouseAxis == plugs[i].Pin(ii + 1).MouseAxis);
                             }
+                            else valid = false;  //an even pin reached here has no odd partner
                             if (!valid)
                             {
                                 Pin.errorHandler(string.Format("Quadrature assignment to Plug {0} Pins {1} and {2}, failed validation.", i + 1, ii, ii + 1));

@@ -31,8 +31,9 @@ namespace U_HID {
         if (OnDeviceAdded != null)
           OnDeviceAdded();
       }
-      // The list is not updated here; removal only raises the event.
+      // The removed board leaves the list before the event is raised, so handlers no longer find it.
       if (pnpEvent.Equals(CyUSB.CyConst.DBT_DEVICEREMOVECOMPLETE)) {
+        m_usbDevices.Remove(hRemovedDevice);
         // We rise the Event
         if (OnDeviceRemoved != null)
           OnDeviceRemoved();
@@ -113,7 +114,7 @@ namespace U_HID {
             myHid.Outputs.DataBuf[2] = data[4*i + 1];
             myHid.Outputs.DataBuf[3] = data[4*i + 2];
             myHid.Outputs.DataBuf[4] = data[4*i + 3];
-            myHid.WriteOutput();
+            if (!myHid.WriteOutput()) return false;
           }
           ret = true;
         }
@@ -131,7 +132,7 @@ namespace U_HID {
         if (myHid != null) {
           int count = 0;
           // 64 reports of 4 bytes fill the 256-byte buffer. A failed read is skipped, so later
-          // data shifts forward and the tail keeps old bytes, while the method still returns true.
+          // data shifts forward and the tail keeps old bytes; the method then returns false.
           for (int j = 0; j < 64; j++) {
             if (myHid.ReadInput()) {
               m_inputReportBuffer[count++] = myHid.Inputs.DataBuf[1];
@@ -140,7 +141,7 @@ namespace U_HID {
               m_inputReportBuffer[count++] = myHid.Inputs.DataBuf[4];
             }
           }
-          ret = true;
+          ret = count == 256;
         }
       }
       catch {

@@ -207,101 +207,109 @@ namespace U_HID
             switch (fileType)
             {
                 case FileType.CVS:
-                    using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                    try
                     {
-                        using (StreamReader sr = new StreamReader(fs))
+                        using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                         {
-                            string s = null;
-
-                            while ((s = sr.ReadLine()) != null)
+                            using (StreamReader sr = new StreamReader(fs))
                             {
-                                string[] data = s.Split(',');
-                                // Header and blank lines fail to parse as a board number and are
-                                // skipped without being counted as errors.
-                                if (int.TryParse(data[0], out int brd))
+                                string s = null;
+
+                                while ((s = sr.ReadLine()) != null)
                                 {
-                                    if (brd >= 1 && brd <= 8)
+                                    string[] data = s.Split(',');
+                                    // Header and blank lines fail to parse as a board number and are
+                                    // skipped without being counted as errors.
+                                    if (int.TryParse(data[0], out int brd))
                                     {
-                                        if (int.TryParse(data[1], out int plg))
+                                        if (brd >= 1 && brd <= 8)
                                         {
-                                            if (plg >= 0 && plg <= 10)
+                                            if (int.TryParse(data[1], out int plg))
                                             {
-                                                if (int.TryParse(data[2], out int pn))
+                                                if (plg >= 0 && plg <= 10)
                                                 {
-                                                    // Column two selects the record type. 0 is an axis,
-                                                    // 1 to 7 a plug, 9 a macro and 10 the quad button
-                                                    // delay, matching what the CSV exporter writes. 8
-                                                    // passes the range check but is ignored.
-                                                    switch (plg)
+                                                    if (int.TryParse(data[2], out int pn))
                                                     {
-                                                        case 0:
-                                                            if (pn >= 1 && pn <= 8)
-                                                            {
-                                                                tempBoards[brd].SetScale(pn, byte.Parse(data[3]));
-                                                                tempBoards[brd].SetOffset(pn, byte.Parse(data[4]));
-                                                            }
-                                                            else Pin.errorHandler("Axis outside of range.");
-                                                            break;
-                                                        case 1:
-                                                        case 2:
-                                                        case 3:
-                                                        case 4:
-                                                        case 5:
-                                                        case 6:
-                                                        case 7:
-                                                            if (pn >= 3 && pn <= 10)
-                                                            {
-                                                                if (plg == 7 && pn < 9)
-                                                                    Pin.errorHandler($"Pin {pn} outside of range.");
-                                                                else
+                                                        // Column two selects the record type. 0 is an axis,
+                                                        // 1 to 7 a plug, 9 a macro and 10 the quad button
+                                                        // delay, matching what the CSV exporter writes. 8
+                                                        // passes the range check but is ignored.
+                                                        switch (plg)
+                                                        {
+                                                            case 0:
+                                                                if (pn >= 1 && pn <= 8)
                                                                 {
-                                                                    // The whole line, including the board, plug and pin
-                                                                    // columns, is handed to CsvFileData, which parses
-                                                                    // the fields itself.
-                                                                    tempBoards[brd].Plug(plg).Pin(pn).CsvFileData = s;
-                                                                    // Each LED-function pin adds one to the board's LED
-                                                                    // count, matching LoadFile, so the count is rebuilt
-                                                                    // rather than read from the file.
-                                                                    if (tempBoards[brd].Plug(plg).Pin(pn).Function == 6) tempBoards[brd].LEDs++;
+                                                                    tempBoards[brd].SetScale(pn, byte.Parse(data[3]));
+                                                                    tempBoards[brd].SetOffset(pn, byte.Parse(data[4]));
                                                                 }
-                                                            }
-                                                            else Pin.errorHandler($"Pin {pn} outside of range.");
-                                                            break;
-                                                        case 9:
-                                                            if (pn >= 1 && pn <= 8)
-                                                            {
-                                                                // Same hex-pair decoding as the XML macro import. An
-                                                                // odd trailing character is dropped.
-                                                                byte[] bArray = new byte[data[3].Length / 2];
-                                                                for (int i = 0; i < bArray.Length; i++) bArray[i] = byte.Parse(data[3].Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber);
-                                                                tempBoards[brd].MacroSet(pn - 1, bArray);
-                                                            }
-                                                            else Pin.errorHandler("Macro outside of range.");
-                                                            break;
-                                                        case 10:
-                                                            // In delay lines the third column carries the delay
-                                                            // itself, so a range of 1 to 32 is checked here
-                                                            // rather than a pin number.
-                                                            if (pn >= 1 && pn <= 32)
-                                                            {
-                                                                tempBoards[brd].QuadButtonDelay = (byte)pn;
-                                                            }
-                                                            else Pin.errorHandler("Quadrature button delay outside of range.");
-                                                            break;
-                                                        default:
-                                                            break;
+                                                                else Pin.errorHandler("Axis outside of range.");
+                                                                break;
+                                                            case 1:
+                                                            case 2:
+                                                            case 3:
+                                                            case 4:
+                                                            case 5:
+                                                            case 6:
+                                                            case 7:
+                                                                if (pn >= 3 && pn <= 10)
+                                                                {
+                                                                    if (plg == 7 && pn < 9)
+                                                                        Pin.errorHandler($"Pin {pn} outside of range.");
+                                                                    else
+                                                                    {
+                                                                        // The whole line, including the board, plug and pin
+                                                                        // columns, is handed to CsvFileData, which parses
+                                                                        // the fields itself.
+                                                                        tempBoards[brd].Plug(plg).Pin(pn).CsvFileData = s;
+                                                                        // Each LED-function pin adds one to the board's LED
+                                                                        // count, matching LoadFile, so the count is rebuilt
+                                                                        // rather than read from the file.
+                                                                        if (tempBoards[brd].Plug(plg).Pin(pn).Function == 6) tempBoards[brd].LEDs++;
+                                                                    }
+                                                                }
+                                                                else Pin.errorHandler($"Pin {pn} outside of range.");
+                                                                break;
+                                                            case 9:
+                                                                if (pn >= 1 && pn <= 8)
+                                                                {
+                                                                    // Same hex-pair decoding as the XML macro import. An
+                                                                    // odd trailing character is dropped.
+                                                                    byte[] bArray = new byte[data[3].Length / 2];
+                                                                    for (int i = 0; i < bArray.Length; i++) bArray[i] = byte.Parse(data[3].Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber);
+                                                                    tempBoards[brd].MacroSet(pn - 1, bArray);
+                                                                }
+                                                                else Pin.errorHandler("Macro outside of range.");
+                                                                break;
+                                                            case 10:
+                                                                // In delay lines the third column carries the delay
+                                                                // itself, so a range of 1 to 32 is checked here
+                                                                // rather than a pin number.
+                                                                if (pn >= 1 && pn <= 32)
+                                                                {
+                                                                    tempBoards[brd].QuadButtonDelay = (byte)pn;
+                                                                }
+                                                                else Pin.errorHandler("Quadrature button delay outside of range.");
+                                                                break;
+                                                            default:
+                                                                break;
+                                                        }
                                                     }
+                                                    else Pin.errorHandler("Pin invalid.");
                                                 }
-                                                else Pin.errorHandler("Pin invalid.");
+                                                else Pin.errorHandler($"Plug {plg} outside of range.");
                                             }
-                                            else Pin.errorHandler($"Plug {plg} outside of range.");
+                                            else Pin.errorHandler("Plug invalid.");
                                         }
-                                        else Pin.errorHandler("Plug invalid.");
+                                        else Pin.errorHandler("Board outside of range.");
                                     }
-                                    else Pin.errorHandler("Board outside of range.");
                                 }
                             }
                         }
+                    }
+                    catch (Exception ex)
+                    {
+                        // A value that does not parse throws; the fault is counted and logged like the others.
+                        Pin.errorHandler(ex.Message);
                     }
                     break;
                 case FileType.XML:
@@ -314,112 +322,122 @@ namespace U_HID
                     bool breakOut = false;
 
                     XmlTextReader reader = new XmlTextReader(fileName);
-                    reader.WhitespaceHandling = WhitespaceHandling.None;
-                    reader.MoveToContent();
-                    reader.Read();
-
-                    while (!reader.EOF)
+                    try
                     {
-                        // Nodes are told apart by the first two letters of their local name only.
-                        // Any other node, including end elements, falls through to the default
-                        // case and is skipped.
-                        switch (reader.LocalName.ToLower().Substring(0, 2))
+                        reader.WhitespaceHandling = WhitespaceHandling.None;
+                        reader.MoveToContent();
+                        reader.Read();
+
+                        while (!reader.EOF)
                         {
-                            case "bo":
-                                if (reader.IsStartElement())
-                                {
-                                    // The board number is taken from the single character after
-                                    // "board", so only board1 to board9 can be read. Two-digit
-                                    // numbers are cut to their first digit.
-                                    if (int.TryParse(reader.LocalName.ToLower().Substring(5, 1), out brdCount))
+                            // Nodes are told apart by the first two letters of their local name only.
+                            // Any other node, including end elements, falls through to the default
+                            // case and is skipped.
+                            switch (reader.LocalName.ToLower().Substring(0, 2))
+                            {
+                                case "bo":
+                                    if (reader.IsStartElement())
                                     {
-                                        if (brdCount < 1 || brdCount > 8)
+                                        // The board number is taken from the single character after
+                                        // "board", so only board1 to board9 can be read. Two-digit
+                                        // numbers are cut to their first digit.
+                                        if (int.TryParse(reader.LocalName.ToLower().Substring(5, 1), out brdCount))
                                         {
-                                            Pin.errorHandler("Board outside of range.");
+                                            if (brdCount < 1 || brdCount > 8)
+                                            {
+                                                Pin.errorHandler("Board outside of range.");
+                                            }
                                         }
+                                        else Pin.errorHandler("Board invalid.");
                                     }
-                                    else Pin.errorHandler("Board invalid.");
-                                }
-                                break;
-                            case "pl":
-                                if (reader.IsStartElement())
-                                {
-                                    // Only the single digit after "plug" is read.
-                                    if (int.TryParse(reader.LocalName.ToLower().Substring(4, 1), out plugCount))
+                                    break;
+                                case "pl":
+                                    if (reader.IsStartElement())
                                     {
-                                        if (plugCount < 1 || plugCount > 7)
+                                        // Only the single digit after "plug" is read.
+                                        if (int.TryParse(reader.LocalName.ToLower().Substring(4, 1), out plugCount))
                                         {
-                                            Pin.errorHandler("Plug outside of range");
+                                            if (plugCount < 1 || plugCount > 7)
+                                            {
+                                                Pin.errorHandler("Plug outside of range");
+                                            }
                                         }
+                                        else Pin.errorHandler("Plug invalid.");
                                     }
-                                    else Pin.errorHandler("Plug invalid.");
-                                }
-                                break;
-                            case "pi":
-                                // The whole suffix after "pin" is parsed, so pin10 is read
-                                // correctly, unlike the single-digit board, plug, axis and macro
-                                // names.
-                                if (int.TryParse(reader.LocalName.ToLower().Substring(3, reader.LocalName.Length - 3), out pinCount))
-                                {
-                                    if (pinCount >= 3 && pinCount <= 10)
+                                    break;
+                                case "pi":
+                                    // The whole suffix after "pin" is parsed, so pin10 is read
+                                    // correctly, unlike the single-digit board, plug, axis and macro
+                                    // names.
+                                    if (int.TryParse(reader.LocalName.ToLower().Substring(3, reader.LocalName.Length - 3), out pinCount))
                                     {
-                                        // Plug 7 accepts only pins 9 and 10, the same restriction
-                                        // the exporters and the CSV importer apply.
-                                        if (plugCount != 7 || pinCount >= 9)
+                                        if (pinCount >= 3 && pinCount <= 10)
                                         {
-                                            // The CSV line is rebuilt in the same column order the
-                                            // exporter writes, so that CsvFileData parses it
-                                            // exactly like a line read from a CSV file. The
-                                            // attributes are read by position, so they must appear
-                                            // in the order written on export: ByteOne to ByteFour,
-                                            // SwopKey, HasLED, Function.
-                                            string tempString =
-                                               $"{brdCount + 1},{plugCount},{pinCount},{reader.GetAttribute(0)},{reader.GetAttribute(1)},{reader.GetAttribute(2)},{reader.GetAttribute(3)},{reader.GetAttribute(4)},{reader.GetAttribute(5)},";
-                                            tempBoards[brdCount].Plug(plugCount).Pin(pinCount).CsvFileData = tempString;
-                                            if (tempBoards[brdCount].Plug(plugCount).Pin(pinCount).Function == 6) tempBoards[brdCount].LEDs++;
+                                            // Plug 7 accepts only pins 9 and 10, the same restriction
+                                            // the exporters and the CSV importer apply.
+                                            if (plugCount != 7 || pinCount >= 9)
+                                            {
+                                                // The CSV line is rebuilt in the same column order the
+                                                // exporter writes, so that CsvFileData parses it
+                                                // exactly like a line read from a CSV file. The
+                                                // attributes are read by position, so they must appear
+                                                // in the order written on export: ByteOne to ByteFour,
+                                                // SwopKey, HasLED, Function.
+                                                string tempString =
+                                                   $"{brdCount},{plugCount},{pinCount},{reader.GetAttribute(0)},{reader.GetAttribute(1)},{reader.GetAttribute(2)},{reader.GetAttribute(3)},{reader.GetAttribute(4)},{reader.GetAttribute(5)},{reader.GetAttribute(6)}";
+                                                tempBoards[brdCount].Plug(plugCount).Pin(pinCount).CsvFileData = tempString;
+                                                if (tempBoards[brdCount].Plug(plugCount).Pin(pinCount).Function == 6) tempBoards[brdCount].LEDs++;
+                                            }
+                                            else Pin.errorHandler("Pin outside of range.");
                                         }
                                         else Pin.errorHandler("Pin outside of range.");
                                     }
-                                    else Pin.errorHandler("Pin outside of range.");
-                                }
-                                else Pin.errorHandler("Pin invalid.");
-                                break;
-                            case "ax":
-                                // Axis and macro numbers are taken from one digit with no range
-                                // check. A name that does not parse throws, and an invalid
-                                // attribute value throws from byte.Parse; neither is counted
-                                // through Pin.errorHandler.
-                                axisCurrent = int.Parse(reader.LocalName.ToLower().Substring(4, 1));
-                                tempBoards[brdCount].SetScale(axisCurrent, byte.Parse(reader.GetAttribute(0)));
-                                tempBoards[brdCount].SetOffset(axisCurrent, byte.Parse(reader.GetAttribute(1)));
-                                break;
-                            case "de":
-                                // ReadElementContentAsInt already moves the reader past the delay
-                                // element, so the Read at the bottom of the loop is skipped once
-                                // to avoid stepping over the next node.
-                                tempBoards[brdCount].QuadButtonDelay = (byte)reader.ReadElementContentAsInt();
-                                breakOut = true;
-                                break;
-                            case "ma":
-                                // Macro elements are numbered from 1 in the file, while MacroSet
-                                // expects a zero-based index.
-                                macroCount = int.Parse(reader.LocalName.ToLower().Substring(5, 1)) - 1;
-                                // The macro value is a string of hex byte pairs, so "0A1B" gives
-                                // two bytes. If the length is odd, the last character is ignored.
-                                byte[] bArray = new byte[reader.GetAttribute(0).Length / 2];
-                                for (int i = 0; i < bArray.Length; i++)
-                                    bArray[i] = byte.Parse(reader.GetAttribute(0).Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber);
-                                tempBoards[brdCount].MacroSet(macroCount, bArray);
-                                break;
-                            default:
-                                break;
+                                    else Pin.errorHandler("Pin invalid.");
+                                    break;
+                                case "ax":
+                                    // Axis and macro numbers are taken from one digit with no range
+                                    // check. A name that does not parse throws, and an invalid
+                                    // attribute value throws from byte.Parse; the catch below counts
+                                    // either through Pin.errorHandler.
+                                    axisCurrent = int.Parse(reader.LocalName.ToLower().Substring(4, 1));
+                                    tempBoards[brdCount].SetScale(axisCurrent, byte.Parse(reader.GetAttribute(0)));
+                                    tempBoards[brdCount].SetOffset(axisCurrent, byte.Parse(reader.GetAttribute(1)));
+                                    break;
+                                case "de":
+                                    // ReadElementContentAsInt already moves the reader past the delay
+                                    // element, so the Read at the bottom of the loop is skipped once
+                                    // to avoid stepping over the next node.
+                                    tempBoards[brdCount].QuadButtonDelay = (byte)reader.ReadElementContentAsInt();
+                                    breakOut = true;
+                                    break;
+                                case "ma":
+                                    // Macro elements are numbered from 1 in the file, while MacroSet
+                                    // expects a zero-based index.
+                                    macroCount = int.Parse(reader.LocalName.ToLower().Substring(5, 1)) - 1;
+                                    // The macro value is a string of hex byte pairs, so "0A1B" gives
+                                    // two bytes. If the length is odd, the last character is ignored.
+                                    byte[] bArray = new byte[reader.GetAttribute(0).Length / 2];
+                                    for (int i = 0; i < bArray.Length; i++)
+                                        bArray[i] = byte.Parse(reader.GetAttribute(0).Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber);
+                                    tempBoards[brdCount].MacroSet(macroCount, bArray);
+                                    break;
+                                default:
+                                    break;
+                            }
+                            // The reader must always advance here unless the previous step moved it
+                            // already; a missing Read would loop forever on the same node.
+                            if (!breakOut) reader.Read();
+                            else breakOut = false;
                         }
-                        // The reader must always advance here unless the previous step moved it
-                        // already; a missing Read would loop forever on the same node.
-                        if (!breakOut) reader.Read();
-                        else breakOut = false;
                     }
-                    reader.Close();
+                    catch (Exception ex)
+                    {
+                        Pin.errorHandler(ex.Message);
+                    }
+                    finally
+                    {
+                        reader.Close();
+                    }
                     break;
                 case FileType.RAW:
                     // Raw dumps cannot be imported. Only validation runs, on default boards.

@@ -710,7 +710,11 @@ namespace U_HID
                 graphics.FillRectangle(hbrush, r);
                 brush.Color = Color.White;
                 graphics.DrawString("UHID Shift Key", fnt, brush, r.X + 20, r.Y);
+                hbrush.Dispose();
+                fnt.Dispose();
             }
+            brush.Dispose();
+            graphics.Dispose();
 
         }
 
@@ -1141,6 +1145,7 @@ namespace U_HID
                 }
                 e.Graphics.DrawString(s, f, aBrush, e.Bounds);
                 aBrush.Dispose();
+                if (f != e.Font) f.Dispose();
             }
         }
 
@@ -1159,6 +1164,7 @@ namespace U_HID
                 }
                 e.Graphics.DrawString(s, f, aBrush, e.Bounds);
                 aBrush.Dispose();
+                if (f != e.Font) f.Dispose();
             }
 
         }
@@ -1687,7 +1693,7 @@ namespace U_HID
                         boards[boardNumber].Plug(lastPlug).Pin(lastPin).Update(pinData);
                     }
                     // Keeps the highlight on the edited pin of the pair.
-                    boards[boardNumber].Plug(lastPlug).Pin(secondPin).Highlighted = firstPin == lastPin;
+                    boards[boardNumber].Plug(lastPlug).Pin(firstPin).Highlighted = firstPin == lastPin;
                     boards[boardNumber].Plug(lastPlug).Pin(firstPin).PaintPin(uhidPanel, true);
                     boards[boardNumber].Plug(lastPlug).Pin(secondPin).Highlighted = secondPin == lastPin;
                     boards[boardNumber].Plug(lastPlug).Pin(secondPin).PaintPin(uhidPanel, true);

@@ -14,8 +14,8 @@ namespace U_HID
     class Pin
     {
         /// <summary>
-        /// Legend colours and names by function. Function 9, pin 1 of every plug, is not in the
-        /// legend.
+        /// Legend colours and names by function. Function 9, pin 1 of every plug and pin 3 of plug 7,
+        /// is not in the legend.
         /// </summary>
         private static Color[] colours = { Color.LightGray, Color.Aquamarine, Color.PaleGreen, Color.PeachPuff, Color.Yellow, Color.Violet, Color.BlueViolet, Color.Orange, Color.RoyalBlue, Color.White };
         private static string[] functionNames = { "Disabled", "Game Pad Switch", "Key Switch", "Mouse Button", "Quadrature", "Analog Axis", "LED", "5 Volts", "Ground", "" };

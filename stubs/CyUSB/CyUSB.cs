@@ -48,6 +48,13 @@ namespace CyUSB {
       }
     }
 
+    /// <summary>
+    /// Drops the board whose handle a removal event gave: here the handle is the board ID.
+    /// </summary>
+    public void Remove(IntPtr hDevice) {
+      devices.RemoveAll(device => device.Id == (int) hDevice && !device.Attached);
+    }
+
     public CyHidDevice this[int vendorId, int productId] {
       get {
         foreach (CyHidDevice device in devices) {
@@ -89,8 +96,7 @@ namespace CyUSB {
     }
 
     private void Removed(object id) {
-      devices.RemoveAll(device => device.Id == (int) id && !device.Attached);
-      callback(CyConst.DBT_DEVICEREMOVECOMPLETE, IntPtr.Zero);
+      callback(CyConst.DBT_DEVICEREMOVECOMPLETE, new IntPtr((int) id));
     }
 
     private void Arrived(object id) {

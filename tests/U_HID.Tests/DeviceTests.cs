@@ -49,6 +49,20 @@ namespace U_HID.Tests
         }
 
         [Fact]
+        public void AnUnpluggedBoardFailsToWriteAndRead()
+        {
+            using (BoardFolder boards = new BoardFolder(1))
+            {
+                DeviceManager manager = new DeviceManager();
+                manager.Initialize();
+                File.Delete(boards.Board(1));
+
+                Assert.False(manager.WriteToDevice(1, new byte[] { 0x59, 0xdd, 0, 0 }));
+                Assert.False(manager.ReadFromDevice(1));
+            }
+        }
+
+        [Fact]
         public void DebuggingSwallowsAFailedApiCall()
         {
             // Off Windows kernel32 is missing: the failure is swallowed and the buffer returned as built.

@@ -73,17 +73,30 @@ namespace U_HID.Tests
             File.WriteAllText(file, "Board,Plug,Pin,Byte One,Byte Two,Byte Three,Byte Four,Swop,LED,Function\n" +
                 "1,1,3,x,0,9,5,0,0,Key Switch\n" +
                 "1,12,3,4,0,9,5,0,0,Key Switch\n" +
-                "2,0,3,16,128\n");
+                "2,0,3,16,128\n" +
+                "2,0,4,zz,128\n");
             File.Delete(Pin.ErrorLogFile);
 
             Board[] imported;
             Assert.False(FileDataHandling.FileImport(file, out imported, FileType.CVS));
 
-            Assert.Equal(2, Pin.ErrorCount);
+            Assert.Equal(3, Pin.ErrorCount);
             string log = File.ReadAllText(Pin.ErrorLogFile);
             Assert.Contains("Invalid pin data: 1,1,3,x,0,9,5,0,0,Key Switch", log);
             Assert.Contains("Plug 12 outside of range.", log);
             Assert.Equal(16, imported[2].GetScale(3));
+
+            // XML: the pin line names its own board and function; a scale that does not parse is a fault too.
+            file = Path.Combine(folder, "faulty.xml");
+            File.WriteAllText(file, "<Boards><board1><plug1>" +
+                "<pin3 ByteOne=\"x\" ByteTwo=\"0\" ByteThree=\"9\" ByteFour=\"5\" SwopKey=\"0\" HasLED=\"0\" Function=\"Key Switch\" />" +
+                "</plug1><Axis1 Scale=\"zz\" Offset=\"128\" /></board1></Boards>");
+
+            Assert.False(FileDataHandling.FileImport(file, out imported, FileType.XML));
+
+            Assert.Equal(2, Pin.ErrorCount);
+            Assert.Contains("Invalid pin data: 1,1,3,x,0,9,5,0,0,Key Switch", File.ReadAllText(Pin.ErrorLogFile).Substring(log.Length));
+            new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
 
         [Fact]

@@ -132,6 +132,8 @@ namespace U_HID.Tests
                 Ui.Raise(panel, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 80, 275, 0));
                 Assert.Equal("Plug 1 Pin 5\nDisabled\nFire", Control<ToolTip>(form, "toolTip").GetToolTip(panel));
 
+                // Plug 7 Pin 3 is fixed like pin 1 of every plug, so it is white.
+                Assert.Equal(Color.White.ToArgb(), Pixel(panel, 286, 71).ToArgb());
                 // Plug 4 allows quadrature, plug 1 does not.
                 Assert.Equal(Color.LightGray.ToArgb(), Pixel(panel, 336, 275).ToArgb());
                 Ui.Raise(panel, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 215, 160, 0));
