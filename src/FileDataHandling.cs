@@ -55,7 +55,7 @@ namespace U_HID
             switch (fileType)
             {
                 // ########### All board configurations ###########
-                case FileType.CVS:
+                case FileType.CSV:
                     using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write))
                     {
                         StringBuilder sb = null;
@@ -206,7 +206,7 @@ namespace U_HID
             for (int i = 1; i < 9; i++) tempBoards[i] = new Board(30);
             switch (fileType)
             {
-                case FileType.CVS:
+                case FileType.CSV:
                     try
                     {
                         using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))

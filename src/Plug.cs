@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Xml.Serialization;
 
 namespace U_HID {
-  public enum FileType { CVS = 1, XML, RAW };
+  public enum FileType { CSV = 1, XML, RAW };
 
   class Plug {
     /// <summary>

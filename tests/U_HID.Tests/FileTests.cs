@@ -33,7 +33,7 @@ namespace U_HID.Tests
         }
 
         [Theory]
-        [InlineData(FileType.CVS, "boards.csv")]
+        [InlineData(FileType.CSV, "boards.csv")]
         [InlineData(FileType.XML, "boards.xml")]
         public void ExportThenImportGivesTheSameBoards(FileType type, string name)
         {
@@ -78,7 +78,7 @@ namespace U_HID.Tests
             File.Delete(Pin.ErrorLogFile);
 
             Board[] imported;
-            Assert.False(FileDataHandling.FileImport(file, out imported, FileType.CVS));
+            Assert.False(FileDataHandling.FileImport(file, out imported, FileType.CSV));
 
             Assert.Equal(3, Pin.ErrorCount);
             string log = File.ReadAllText(Pin.ErrorLogFile);
