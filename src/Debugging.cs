@@ -12,7 +12,7 @@ namespace U_HID
         internal string ResultOfAPICall(string FunctionName)
         {
             int nBytes;
-            long lastError;
+            int lastError;
             string outputBuffer = String.Empty;
 
             try
@@ -27,9 +27,9 @@ namespace U_HID
 
                 long n = 0;
                 nBytes = DebuggingDeclarations.FormatMessage(
-                    (uint)DebuggingDeclarations.FORMAT_MESSAGE_FROM_SYSTEM,
+                    DebuggingDeclarations.FORMAT_MESSAGE_FROM_SYSTEM,
                     ref n,
-                    (int)lastError,
+                    lastError,
                     0,
                     outputBuffer,
                     (uint)(outputBuffer.Length - 1), 0);

@@ -19,7 +19,7 @@ namespace U_HID {
     public void Initialize() {
       // The callback keeps the device list up to date as boards are plugged in or removed.
       CyUSB.App_PnP_Callback PnP = new CyUSB.App_PnP_Callback(PnP_Event_Handler);
-      m_usbDevices = new CyUSB.USBDeviceList((byte) 4, PnP);
+      m_usbDevices = new CyUSB.USBDeviceList(4, PnP);
     }
 
     public void PnP_Event_Handler(IntPtr pnpEvent, IntPtr hRemovedDevice)  {

@@ -110,7 +110,7 @@ namespace U_HID
 
                     for (int brd = 1; brd < 9; brd++)
                     {
-                        writer.WriteStartElement(string.Format("board{0}", (brd)));
+                        writer.WriteStartElement(string.Format("board{0}", brd));
                         // The delay element is written first, before the plugs, for each board.
                         writer.WriteElementString("delay", boards[brd].QuadButtonDelay.ToString());
                         for (int plg = 1; plg < 8; plg++)
@@ -125,7 +125,7 @@ namespace U_HID
                                     {
                                         //export the board data
                                         string[] parse = boards[brd].Plug(plg).Pin(pn).CsvFileData.Split(',');
-                                        writer.WriteStartElement(string.Format("pin{0}", (pn)));
+                                        writer.WriteStartElement(string.Format("pin{0}", pn));
                                         writer.WriteAttributeString("ByteOne", parse[1]);
                                         writer.WriteAttributeString("ByteTwo", parse[2]);
                                         writer.WriteAttributeString("ByteThree", parse[3]);
@@ -142,7 +142,7 @@ namespace U_HID
 
                         for (int ax = 1; ax < 9; ax++)
                         {
-                            writer.WriteStartElement(string.Format("Axis{0}", (ax)));
+                            writer.WriteStartElement(string.Format("Axis{0}", ax));
                             writer.WriteAttributeString("Scale", boards[brd].GetScale(ax).ToString());
                             writer.WriteAttributeString("Offset", boards[brd].GetOffset(ax).ToString());
                             writer.WriteEndElement();
@@ -152,7 +152,7 @@ namespace U_HID
                         {
                             if (boards[brd].MacroCount(mac) != 0)
                             {
-                                writer.WriteStartElement(string.Format("Macro{0}", (mac + 1)));
+                                writer.WriteStartElement(string.Format("Macro{0}", mac + 1));
                                 writer.WriteAttributeString("Value", boards[brd].MacroString(mac, false));
                                 writer.WriteEndElement();
                             }

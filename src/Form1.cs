@@ -108,8 +108,7 @@ namespace U_HID
             }
             try
             {
-                int i;
-                for (i = 1; i < 9; i++)
+                for (int i = 1; i < 9; i++)
                 {
                     boards[i] = new Board(maxMacros);
                 }
@@ -126,11 +125,11 @@ namespace U_HID
                 ArrayList ids = FindHids();
                 if (args.Length != 0)
                 {
-                    if (File.Exists(args[0].ToString()))
+                    if (File.Exists(args[0]))
                     {
                         // LoadFile replaces the whole boards array through the out parameter, so
                         // the empty boards created above are discarded in this case.
-                        FileDataHandling.LoadFile(args[0].ToString(), out boards);
+                        FileDataHandling.LoadFile(args[0], out boards);
                         if (ids.Count > 0)
                         {
                             foreach (int id in ids)
@@ -159,7 +158,7 @@ namespace U_HID
             }
             catch
             {
-                messages.Text = string.Format("Failed to configure/read boards");
+                messages.Text = "Failed to configure/read boards";
 
             }
         }
@@ -374,14 +373,14 @@ namespace U_HID
                     if (pinData.Function == 1)//gamepad
                     {
                         radioGamepad.Checked = true;
-                        primaryNumeric.Value = newPin ? (decimal)1 : boards[boardNumber].Plug(thisPlug).Pin(thisPin).Primary;
-                        secondaryNumeric.Value = newPin ? (decimal)0 : boards[boardNumber].Plug(thisPlug).Pin(thisPin).Secondary;
+                        primaryNumeric.Value = newPin ? 1 : boards[boardNumber].Plug(thisPlug).Pin(thisPin).Primary;
+                        secondaryNumeric.Value = newPin ? 0 : boards[boardNumber].Plug(thisPlug).Pin(thisPin).Secondary;
                     }
                     else if (pinData.Function == 2)//key
                     {
                         radioKey.Checked = true;
-                        primaryKeyCode = newPin ? (byte)0 : boards[boardNumber].Plug(thisPlug).Pin(thisPin).Primary;
-                        secondaryKeyCode = newPin ? (byte)0 : boards[boardNumber].Plug(thisPlug).Pin(thisPin).Secondary;
+                        primaryKeyCode = newPin ? 0 : boards[boardNumber].Plug(thisPlug).Pin(thisPin).Primary;
+                        secondaryKeyCode = newPin ? 0 : boards[boardNumber].Plug(thisPlug).Pin(thisPin).Secondary;
                         if (primaryKeyCode == 0)
                         {
                             primaryText.SelectedIndex = -1;
@@ -542,7 +541,7 @@ namespace U_HID
         /// </summary>
         private void u_HIDImage_MouseClick(object sender, MouseEventArgs e)
         {
-            messages.Text = ""; ;
+            messages.Text = "";
             foreach (Plug plug in boards[boardNumber].Plugs)
             {
                 if (plug.Contains(e.X, e.Y))
@@ -639,8 +638,7 @@ namespace U_HID
             {
                 for (int j = 1; j < 11; j++)
                 {
-                    Rectangle clipRectangle = e.ClipRectangle;
-                    if (clipRectangle.IntersectsWith(boards[boardNumber].Plug(i).Pin(j).PinCoordinates))
+                    if (e.ClipRectangle.IntersectsWith(boards[boardNumber].Plug(i).Pin(j).PinCoordinates))
                     {
                         boards[boardNumber].Plug(i).Pin(j).PaintPin(uhidPanel, true);
                     }
@@ -1078,7 +1076,7 @@ namespace U_HID
         private void toolTip_Popup(object sender, PopupEventArgs e)
         {
             // Only shows the tooltip while the cursor is over a pin.
-            e.Cancel = (plugIDDisplay.Text.Length != 0) ? false : true;
+            e.Cancel = plugIDDisplay.Text.Length == 0;
         }
 
         /// <summary>
@@ -1368,13 +1366,13 @@ namespace U_HID
         {
             // KeyValue turns the key name back into a code, as the combo index does not match the
             // code.
-            primaryKeyCode = (byte)KeyClass.KeyValue(primaryText.Text);
+            primaryKeyCode = KeyClass.KeyValue(primaryText.Text);
             gamepadNumber_ValueChanged(sender, e);
         }
 
         private void secondaryText_SelectedIndexChanged(object sender, EventArgs e)
         {
-            secondaryKeyCode = (byte)KeyClass.KeyValue(secondaryText.Text);
+            secondaryKeyCode = KeyClass.KeyValue(secondaryText.Text);
             gamepadNumber_ValueChanged(sender, e);
         }
 
