@@ -17,7 +17,7 @@ namespace U_HID
         {
             // Index 0 is left null. Boards are addressed 1 to 8 throughout, so arrays are sized 9.
             tempBoards = new Board[9];
-            for (int i = 1; i < 9; i++) tempBoards[i] = new Board(30);
+            for (int i = 1; i < 9; i++) tempBoards[i] = new Board(Form1.maxMacros);
             using (FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read))
             {
                 BinaryReader br = new BinaryReader(fs);
@@ -34,7 +34,7 @@ namespace U_HID
                             tempBoards[brd].Plug(plg).Pin(pn).FileData = br.ReadBytes(28);
                             // The LED count is derived from the pin functions and not stored, so
                             // it is rebuilt while loading.
-                            if (tempBoards[brd].Plug(plg).Pin(pn).Function == 6) tempBoards[brd].LEDs++;
+                            if (tempBoards[brd].Plug(plg).Pin(pn).Function == (int)pinFunction.LED) tempBoards[brd].LEDs++;
                         }
                     }
                     tempBoards[brd].FileData = br.ReadBytes(103);
@@ -203,7 +203,7 @@ namespace U_HID
             // before each import. Otherwise errors from an earlier import would fail this one.
             Pin.ErrorCount = 0;
             Board[] tempBoards = new Board[9];
-            for (int i = 1; i < 9; i++) tempBoards[i] = new Board(30);
+            for (int i = 1; i < 9; i++) tempBoards[i] = new Board(Form1.maxMacros);
             switch (fileType)
             {
                 case FileType.CSV:
@@ -264,7 +264,7 @@ namespace U_HID
                                                                         // Each LED-function pin adds one to the board's LED
                                                                         // count, matching LoadFile, so the count is rebuilt
                                                                         // rather than read from the file.
-                                                                        if (tempBoards[brd].Plug(plg).Pin(pn).Function == 6) tempBoards[brd].LEDs++;
+                                                                        if (tempBoards[brd].Plug(plg).Pin(pn).Function == (int)pinFunction.LED) tempBoards[brd].LEDs++;
                                                                     }
                                                                 }
                                                                 else Pin.errorHandler($"Pin {pn} outside of range.");
@@ -386,7 +386,7 @@ namespace U_HID
                                                 string tempString =
                                                    $"{brdCount},{plugCount},{pinCount},{reader.GetAttribute(0)},{reader.GetAttribute(1)},{reader.GetAttribute(2)},{reader.GetAttribute(3)},{reader.GetAttribute(4)},{reader.GetAttribute(5)},{reader.GetAttribute(6)}";
                                                 tempBoards[brdCount].Plug(plugCount).Pin(pinCount).CsvFileData = tempString;
-                                                if (tempBoards[brdCount].Plug(plugCount).Pin(pinCount).Function == 6) tempBoards[brdCount].LEDs++;
+                                                if (tempBoards[brdCount].Plug(plugCount).Pin(pinCount).Function == (int)pinFunction.LED) tempBoards[brdCount].LEDs++;
                                             }
                                             else Pin.errorHandler("Pin outside of range.");
                                         }

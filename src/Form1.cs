@@ -1630,14 +1630,14 @@ namespace U_HID
                         }
                         // The count goes up only when the pin changes into an LED. Re-applying an
                         // existing LED does not count it twice.
-                        if (boards[boardNumber].Plug(thisPlug).Pin(thisPin).Function != 6)
+                        if (boards[boardNumber].Plug(thisPlug).Pin(thisPin).Function != (int)pinFunction.LED)
                         {
                             boards[boardNumber].LEDs += 1;
                         }
                         break;
                 }
                 // Leaving the LED function lowers the count and frees the switch it was linked to.
-                if (boards[boardNumber].Plug(lastPlug).Pin(lastPin).Function == 6 && pinData.Function != 6)
+                if (boards[boardNumber].Plug(lastPlug).Pin(lastPin).Function == (int)pinFunction.LED && pinData.Function != (int)pinFunction.LED)
                 {
                     boards[boardNumber].LEDs -= 1;
                     if (boards[boardNumber].Plug(lastPlug).Pin(lastPin).Secondary > 0)
@@ -1648,7 +1648,7 @@ namespace U_HID
                         boards[boardNumber].Plug(switchPlug).Pin(switchPin).HasLed = false;
                     }
                 }
-                if (pinData.Function == 4 || boards[boardNumber].Plug(lastPlug).Pin(lastPin).Function == 4)
+                if (pinData.Function == (int)pinFunction.Quadrature || boards[boardNumber].Plug(lastPlug).Pin(lastPin).Function == (int)pinFunction.Quadrature)
                 {
                     // quadrature inputs use a pair of adjacent pins
                     byte firstPin = 3;
@@ -1671,7 +1671,7 @@ namespace U_HID
                             secondPin = 10;
                             break;
                     }
-                    if (pinData.Function == 4)
+                    if (pinData.Function == (int)pinFunction.Quadrature)
                     {
                         // Both pins of the pair get the same settings, but opposite QuadPin
                         // values. The pin being edited gets checkPin1 and its partner gets the
