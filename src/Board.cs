@@ -353,7 +353,7 @@ namespace U_HID
                 macroCount = 0;
 
                 counter = 0;
-                bool nullTerminFound = false;
+                bool inMacro = false;
                 ArrayList tempList = new ArrayList();
                 for (int i = 17; i < value.Length; i++)
                 {
@@ -365,16 +365,16 @@ namespace U_HID
                         {
                             MacroSet(counter, tempList);
                         }
-                        nullTerminFound = true;
+                        inMacro = true;
                         tempList.Clear();
                         counter = value[i] - 0xE0;
                     }
                     else if (value[i] == 0)
                     {
-                        if (nullTerminFound)
+                        if (inMacro)
                         {
                             MacroSet(counter, tempList);
-                            nullTerminFound = false;
+                            inMacro = false;
                             break;
                         }
                         else
@@ -385,14 +385,14 @@ namespace U_HID
                     }
                     else
                     {
-                        if (nullTerminFound)
+                        if (inMacro)
                         {
                             tempList.Add(value[i]);
                         }
                     }
                 }
                 // Stores the last macro when data ran to the end of the array without a zero byte.
-                if (nullTerminFound)
+                if (inMacro)
                 {
                     MacroSet(counter, tempList);     //set end of data byte
                 }

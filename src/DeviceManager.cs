@@ -90,8 +90,8 @@ namespace U_HID {
     /// </summary>
     public bool ReadConfiguration(int device) {
       bool ret = false;
-      byte[] test = new byte[] {0x59, 0xdd, 0x0, 0x0};
-      if (WriteToDevice(device, test)) {
+      byte[] request = new byte[] {0x59, 0xdd, 0x0, 0x0};
+      if (WriteToDevice(device, request)) {
         ret = ReadFromDevice(device);
       }
 

@@ -313,11 +313,11 @@ namespace U_HID
                     }
                     break;
                 case FileType.XML:
-                    int brdCount = 0;
-                    int macroCount = 1;
+                    int boardCurrent = 0;
+                    int macroCurrent = 1;
                     int axisCurrent = 1;
-                    int plugCount = 1;
-                    int pinCount = 3;
+                    int plugCurrent = 1;
+                    int pinCurrent = 3;
 
                     bool breakOut = false;
 
@@ -341,9 +341,9 @@ namespace U_HID
                                         // The board number is taken from the single character after
                                         // "board", so only board1 to board9 can be read. Two-digit
                                         // numbers are cut to their first digit.
-                                        if (int.TryParse(reader.LocalName.ToLower().Substring(5, 1), out brdCount))
+                                        if (int.TryParse(reader.LocalName.ToLower().Substring(5, 1), out boardCurrent))
                                         {
-                                            if (brdCount < 1 || brdCount > 8)
+                                            if (boardCurrent < 1 || boardCurrent > 8)
                                             {
                                                 Pin.errorHandler("Board outside of range.");
                                             }
@@ -355,9 +355,9 @@ namespace U_HID
                                     if (reader.IsStartElement())
                                     {
                                         // Only the single digit after "plug" is read.
-                                        if (int.TryParse(reader.LocalName.ToLower().Substring(4, 1), out plugCount))
+                                        if (int.TryParse(reader.LocalName.ToLower().Substring(4, 1), out plugCurrent))
                                         {
-                                            if (plugCount < 1 || plugCount > 7)
+                                            if (plugCurrent < 1 || plugCurrent > 7)
                                             {
                                                 Pin.errorHandler("Plug outside of range");
                                             }
@@ -369,13 +369,13 @@ namespace U_HID
                                     // The whole suffix after "pin" is parsed, so pin10 is read
                                     // correctly, unlike the single-digit board, plug, axis and macro
                                     // names.
-                                    if (int.TryParse(reader.LocalName.ToLower().Substring(3, reader.LocalName.Length - 3), out pinCount))
+                                    if (int.TryParse(reader.LocalName.ToLower().Substring(3, reader.LocalName.Length - 3), out pinCurrent))
                                     {
-                                        if (pinCount >= 3 && pinCount <= 10)
+                                        if (pinCurrent >= 3 && pinCurrent <= 10)
                                         {
                                             // Plug 7 accepts only pins 9 and 10, the same restriction
                                             // the exporters and the CSV importer apply.
-                                            if (plugCount != 7 || pinCount >= 9)
+                                            if (plugCurrent != 7 || pinCurrent >= 9)
                                             {
                                                 // The CSV line is rebuilt in the same column order the
                                                 // exporter writes, so that CsvFileData parses it
@@ -384,9 +384,9 @@ namespace U_HID
                                                 // in the order written on export: ByteOne to ByteFour,
                                                 // SwopKey, HasLED, Function.
                                                 string tempString =
-                                                   $"{brdCount},{plugCount},{pinCount},{reader.GetAttribute(0)},{reader.GetAttribute(1)},{reader.GetAttribute(2)},{reader.GetAttribute(3)},{reader.GetAttribute(4)},{reader.GetAttribute(5)},{reader.GetAttribute(6)}";
-                                                tempBoards[brdCount].Plug(plugCount).Pin(pinCount).CsvFileData = tempString;
-                                                if (tempBoards[brdCount].Plug(plugCount).Pin(pinCount).Function == (int)pinFunction.LED) tempBoards[brdCount].LEDs++;
+                                                   $"{boardCurrent},{plugCurrent},{pinCurrent},{reader.GetAttribute(0)},{reader.GetAttribute(1)},{reader.GetAttribute(2)},{reader.GetAttribute(3)},{reader.GetAttribute(4)},{reader.GetAttribute(5)},{reader.GetAttribute(6)}";
+                                                tempBoards[boardCurrent].Plug(plugCurrent).Pin(pinCurrent).CsvFileData = tempString;
+                                                if (tempBoards[boardCurrent].Plug(plugCurrent).Pin(pinCurrent).Function == (int)pinFunction.LED) tempBoards[boardCurrent].LEDs++;
                                             }
                                             else Pin.errorHandler("Pin outside of range.");
                                         }
@@ -400,26 +400,26 @@ namespace U_HID
                                     // attribute value throws from byte.Parse; the catch below counts
                                     // either through Pin.errorHandler.
                                     axisCurrent = int.Parse(reader.LocalName.ToLower().Substring(4, 1));
-                                    tempBoards[brdCount].SetScale(axisCurrent, byte.Parse(reader.GetAttribute(0)));
-                                    tempBoards[brdCount].SetOffset(axisCurrent, byte.Parse(reader.GetAttribute(1)));
+                                    tempBoards[boardCurrent].SetScale(axisCurrent, byte.Parse(reader.GetAttribute(0)));
+                                    tempBoards[boardCurrent].SetOffset(axisCurrent, byte.Parse(reader.GetAttribute(1)));
                                     break;
                                 case "de":
                                     // ReadElementContentAsInt already moves the reader past the delay
                                     // element, so the Read at the bottom of the loop is skipped once
                                     // to avoid stepping over the next node.
-                                    tempBoards[brdCount].QuadButtonDelay = (byte)reader.ReadElementContentAsInt();
+                                    tempBoards[boardCurrent].QuadButtonDelay = (byte)reader.ReadElementContentAsInt();
                                     breakOut = true;
                                     break;
                                 case "ma":
                                     // Macro elements are numbered from 1 in the file, while MacroSet
                                     // expects a zero-based index.
-                                    macroCount = int.Parse(reader.LocalName.ToLower().Substring(5, 1)) - 1;
+                                    macroCurrent = int.Parse(reader.LocalName.ToLower().Substring(5, 1)) - 1;
                                     // The macro value is a string of hex byte pairs, so "0A1B" gives
                                     // two bytes. If the length is odd, the last character is ignored.
                                     byte[] bArray = new byte[reader.GetAttribute(0).Length / 2];
                                     for (int i = 0; i < bArray.Length; i++)
                                         bArray[i] = byte.Parse(reader.GetAttribute(0).Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber);
-                                    tempBoards[brdCount].MacroSet(macroCount, bArray);
+                                    tempBoards[boardCurrent].MacroSet(macroCurrent, bArray);
                                     break;
                                 default:
                                     break;

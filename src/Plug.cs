@@ -28,7 +28,7 @@ namespace U_HID {
 
     private int plugNumber;         // 1
     private char plugNumberChar;    // '1'
-    private int pin;
+    private int pinNumber;
     private Rectangle coordinates; // Rectangle representing plug edge
     private Pin[] pins = new Pin[10];
 
@@ -121,7 +121,7 @@ namespace U_HID {
       if (contains) {
         for (int i = 0; i < 10; i++) {
           if (pins[i].PinCoordinates.Contains(X, Y)) {
-            pin = pins[i].PinNumber;
+            pinNumber = pins[i].PinNumber;
             break;
           }
         }
@@ -153,7 +153,7 @@ namespace U_HID {
     }
 
     public int PinNumber {
-      get { return pin; }
+      get { return pinNumber; }
     }
   }
 }
