@@ -8,7 +8,7 @@ using Xunit;
 namespace U_HID.Tests
 {
     /// <summary>
-    /// The jobs as a user runs them: Form1 shown, its controls set and its menus clicked.
+    /// What a user does: Form1 shown, its controls set and its menus clicked.
     /// </summary>
     public class FormTests
     {
